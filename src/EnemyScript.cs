@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The enemy component that GameManager.registeredEnemies holds.
+public class EnemyScript : MonoBehaviour
+{
+}

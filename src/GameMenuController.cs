@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameMenuController : MenuController<GameMenuController>
+{
+	// The kill counter bar, shown by the find mode only.
+	public TextMesh menuBar;
+}
